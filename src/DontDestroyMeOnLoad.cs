@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class DontDestroyMeOnLoad : MonoBehaviour {
+	void Start () {
+		DontDestroyOnLoad (this.gameObject);
+	}
+	
+}

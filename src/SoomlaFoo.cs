@@ -9,6 +9,7 @@ public class SoomlaFoo : MonoBehaviour {
 	
 	void Start() {
 		Debug.Log ("Initialize Soomla Foo Purchase Items No-"+purchaseIDs.Length);
+		StoreEvents.OnSoomlaStoreInitialized +=OnStoreControllerInitialized;
 		SoomlaStore.Initialize (new SoomlaTest(purchaseIDs));
 		StoreEvents.OnMarketPurchaseStarted +=OnMarketPurchaseStarted;
 		StoreEvents.OnMarketPurchase +=OnMarketPurchase;

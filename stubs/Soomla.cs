@@ -13,6 +13,6 @@ namespace Soomla.Store {
 		public static Action<PurchasableVirtualItem, string, System.Collections.Generic.Dictionary<string, string>> OnMarketPurchase;
 		public static Action<PurchasableVirtualItem, string> OnItemPurchased;
 		public static Action<string> OnUnexpectedErrorInStore;
-		public static Action OnSoomlaStoreInitialized;
+		public static Action OnSoomlaStoreInitialized = delegate {};
 	}
 }

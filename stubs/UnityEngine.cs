@@ -53,7 +53,7 @@ namespace UnityEngine {
 		public static int GetInt (string key, int value = 0) { return ints.ContainsKey (key) ? ints[key] : value; }
 		public static void SetInt (string key, int value) { ints[key] = value; }
 	}
-	// Frames: Start once, then LateUpdate and coroutines
+	// Frames: Start once, LateUpdate, coroutines
 	public class Engine {
 		internal static List<Component> components = new List<Component> ();
 		internal static List<IEnumerator> routines = new List<IEnumerator> ();

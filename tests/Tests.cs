@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 
 public class Tests {
-	// The example's log after these taps
+	// The example's log after taps
 	static string Run (params string[] taps) {
 		Program.Main (taps);
 		return Debug.log;

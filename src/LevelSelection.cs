@@ -97,11 +97,11 @@ public class LevelSelection : MonoBehaviour {
         if(lockedlevel)
         {
             dog.SetTrigger("jump");
-            StartCoroutine(idel());
+            StartCoroutine(idle());
         }
     }
 
-    IEnumerator idel()
+    IEnumerator idle()
     {
         yield return new WaitForSeconds(0.5f);
         dog.SetTrigger("jump");

@@ -5,7 +5,7 @@ using Soomla.Store;
 public class SoomlaFoo : MonoBehaviour {
 	public string[] purchaseIDs;
 
-	string s = "<nothing>";
+	string log = "<nothing>";
 	
 	void Start() {
 		Debug.Log ("Initialize Soomla Foo Purchase Items No-"+purchaseIDs.Length);
@@ -20,12 +20,12 @@ public class SoomlaFoo : MonoBehaviour {
 	
 	public void OnMarketPurchaseStarted(PurchasableVirtualItem pvi) {
 		Debug.Log ("OnMarketPurchaseStarted: "+pvi.ItemId);
-		s += "OnMarketPurchaseStarted: "+pvi.ItemId;
+		log += "OnMarketPurchaseStarted: "+pvi.ItemId;
 	}
 
 	public void OnItemPurchaseStarted(PurchasableVirtualItem pvi) {
 		Debug.Log ("OnItemPurchaseStarted: "+pvi.ItemId);
-		s += "OnItemPurchaseStarted: "+pvi.ItemId;
+		log += "OnItemPurchaseStarted: "+pvi.ItemId;
 	}
 	
 	public void OnMarketPurchase(PurchasableVirtualItem pvi,string item, Dictionary<string,string> parameters) {
@@ -49,21 +49,21 @@ public class SoomlaFoo : MonoBehaviour {
 		{
 			Preferences.Instance.Dog3 =1;
 		}
-		s += "OnMarketPurchase: "+pvi.ItemId;
+		log += "OnMarketPurchase: "+pvi.ItemId;
 	}
 	
 	public void OnItemPurchased(PurchasableVirtualItem pvi, string item) {
 		Debug.Log("OnItemPurchased: "+pvi.ItemId);
-		s += "OnItemPurchased: "+pvi.ItemId;
+		log += "OnItemPurchased: "+pvi.ItemId;
 	}
 	
 	public void OnStoreControllerInitialized() {
 		Debug.Log("OnStoreControllerInitialized");
-		s += "OnStoreControllerInitialized";
+		log += "OnStoreControllerInitialized";
 	}
 	
 	public void OnUnexpectedErrorInStore(string err) {
 		Debug.Log ("OnUnexpectedErrorInStore"+err);
-		s += "OnUnexpectedErrorInStore"+err;
+		log += "OnUnexpectedErrorInStore"+err;
 	}
 }
